@@ -282,12 +282,15 @@ namespace A588
         }
 
         /// <summary>
-        /// Writes only the band code at 0x80A. The limits at 0xFF0-0xFF2 are left unchanged.
+        /// Writes the band code at 0x80A and the limits that LoadFreqRange reads at 0xFF0-0xFF2.
         /// </summary>
         internal static void SaveFreqRange(int freqIndex)
         {
             dataBuffer[0x80A] = (byte)(0xEE + freqIndex); ;
             Common.freqRange = Common.freqRanges[freqIndex];
+            dataBuffer[0xFF0] = KuConvert.BcdFromDec(Common.freqRange[0] / 10, 1)[0];
+            dataBuffer[0xFF1] = KuConvert.BcdFromDec(Common.freqRange[1] / 10, 1)[0];
+            dataBuffer[0xFF2] = (byte)((Common.freqRange[0] % 10 << 4) + Common.freqRange[1] % 10);
         }
 
         /// <summary>
@@ -442,8 +445,9 @@ namespace A588
                 }
 
                 // Bits 6-7 of byte 13 hold the shift direction: 2 when TX is above RX, 1 when
-                // below, 0 for simplex. A blank TX makes double.Parse throw here.
-                if (double.Parse(ch.RxFreq) < double.Parse(ch.TxFreq)) b = 2;
+                // below, 0 for simplex and for a receive-only channel (blank TX).
+                if (string.IsNullOrEmpty(ch.TxFreq)) b = 0;
+                else if (double.Parse(ch.RxFreq) < double.Parse(ch.TxFreq)) b = 2;
                 else if (double.Parse(ch.RxFreq) > double.Parse(ch.TxFreq)) b = 1;
                 else b = 0;
                 KuFunction.SetBit(ref dataBuffer[startAddress + 13], 6, b, 2);
@@ -508,12 +512,12 @@ namespace A588
         }
 
         /// <summary>
-        /// Example: "435.125" gives 43512500 as 4 BCD bytes. If parsing fails, only 2 bytes of 0xFF
-        /// are returned, so the caller writes just the first 2 of the 4 bytes.
+        /// Example: "435.125" gives 43512500 as 4 BCD bytes. If parsing fails, 4 bytes of 0xFF
+        /// are returned, which LoadCH reads as no frequency.
         /// </summary>
         static byte[] FreqToData(string text)
         {
-            byte[] data = new byte[] { 0xFF, 0xFF };
+            byte[] data = new byte[] { 0xFF, 0xFF, 0xFF, 0xFF };
 
             try
             {
