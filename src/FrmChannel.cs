@@ -268,6 +268,8 @@ namespace A588
             gridData.Columns[8].HeaderText = Common.dictLang["1111"];
             gridData.Columns[9].HeaderText = Common.dictLang["1110"];
             gridData.Columns[10].HeaderText = Common.dictLang["1112"];
+            // Mono repaints the column headers only when told to.
+            gridData.Invalidate();
         }
 
         internal void LoadData()

@@ -191,6 +191,7 @@ namespace A588
             {
                 SaveFile(saveFileDialog1.FileName);
                 curPath = saveFileDialog1.FileName;
+                UpdateTitle();
             }
         }
 

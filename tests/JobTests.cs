@@ -33,31 +33,33 @@ namespace A588.Tests
         [Fact]
         public void SavedFileOpensAgainAndAnotherFormatIsRefused()
         {
-            string path = Path.GetTempFileName(), other = Path.GetTempFileName();
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".data"), other = Path.GetTempFileName();
             File.WriteAllText(other, "not a data file");
             using (FrmMain main = Ui.Start())
             {
                 Ui.Type(main, 1, 0, "");
                 Ui.Type(main, 10, 1, "Base");
-                main.curPath = path;
                 string saved = null;
-                Ui.Answer(() => Ui.Click(main, "Menu_Save_Click"), Ui.MessageBox(text => saved = text));
+                Ui.Answer(() => Ui.Click(main, "Menu_Save_Click"), Ui.FileDialog(path), Ui.MessageBox(text => saved = text));
                 Assert.Equal(Text("9008"), saved);
+                Assert.Equal("A588 [136 - 174 MHz] [" + path + "]", main.Text);
 
                 Ui.Click(main, "Menu_New_Click");
                 Assert.Equal("149.02500", Ui.Cell(main, 1, 0));
-                Assert.Equal("", main.curPath);
+                Assert.Equal("A588 [136 - 174 MHz]", main.Text);
 
-                Ui.Call(main, "OpenFile", path);
-                main.RefreshAll();
+                Ui.Answer(() => Ui.Click(main, "Menu_Open_Click"), Ui.FileDialog(path));
+                Assert.Equal("A588 [136 - 174 MHz] [" + path + "]", main.Text);
                 Assert.Equal("", Ui.Cell(main, 1, 0));
                 Assert.Equal("", Ui.Cell(main, 3, 0));
                 Assert.Equal("Base", Ui.Cell(main, 10, 1).TrimEnd('\0'));
 
                 byte[] kept = (byte[])ModData.dataBuffer.Clone();
-                Exception refused = Assert.ThrowsAny<Exception>(() => Ui.Call(main, "OpenFile", other));
-                Assert.Equal(Text("9007"), refused.Message);
+                string refused = null;
+                Ui.Answer(() => Ui.Click(main, "Menu_Open_Click"), Ui.FileDialog(other), Ui.MessageBox(text => refused = text));
+                Assert.Equal(Text("9007"), refused);
                 Assert.Equal(kept, ModData.dataBuffer);
+                Assert.Equal("A588 [136 - 174 MHz] [" + path + "]", main.Text);
             }
         }
 

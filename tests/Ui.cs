@@ -90,12 +90,14 @@ namespace A588.Tests
         internal static void Answer(Action open, params Func<Form, bool>[] steps)
         {
             int step = 0;
+            DateTime end = DateTime.Now.AddSeconds(20);
             using (Timer timer = new Timer { Interval = 50 })
             {
                 timer.Tick += (sender, e) =>
                 {
                     Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
                     if (top != null && step < steps.Length && steps[step](top)) step++;
+                    else if (top != null && DateTime.Now > end) top.Close();     // a step that never came
                 };
                 timer.Start();
                 open();
@@ -115,6 +117,22 @@ namespace A588.Tests
                 dialog.BeginInvoke(new Action(() => act(dialog)));
                 return true;
             };
+        }
+
+        /// <summary>A step that types a path into a file dialog and clicks its Save or Open button.</summary>
+        internal static Func<Form, bool> FileDialog(string path)
+        {
+            return On<Form>(form =>
+            {
+                Control[] all = Controls(form).ToArray();
+                all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                all.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            }, form => form.GetType().Name == "DialogForm");
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
         }
 
         /// <summary>A step that closes a message box and keeps its text.</summary>
