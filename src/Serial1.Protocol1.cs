@@ -190,11 +190,12 @@ namespace A588
 
         public void Start()
         {
+            // The start text goes up before the first byte, so that no reply can come before it.
+            progress.OnStart();
+
             curStep = EStep.Start;
             Transfer();
             threadTimeout.Start();
-
-            progress.OnStart();
         }
 
         /// <summary>
