@@ -1,5 +1,5 @@
 // Stand-in for the maker's Ku library (no registry serves it): reads a two-column CSV file
-// ("key,text", UTF-8) into a dictionary. A text may be quoted to hold commas.
+// ("key,text", UTF-8) into a dictionary.
 using System.Collections.Generic;
 using System.IO;
 
@@ -15,12 +15,7 @@ namespace Ku.file
             {
                 int comma = line.IndexOf(',');
                 if (comma <= 0) continue;
-                string text = line.Substring(comma + 1);
-                if (text.Length >= 2 && text[0] == '"' && text[text.Length - 1] == '"')
-                {
-                    text = text.Substring(1, text.Length - 2).Replace("\"\"", "\"");
-                }
-                Dict[line.Substring(0, comma).Trim()] = text;
+                Dict[line.Substring(0, comma).Trim()] = line.Substring(comma + 1);
             }
         }
     }

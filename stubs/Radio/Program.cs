@@ -21,10 +21,10 @@ namespace Radio
         [DllImport("libc")] static extern void cfmakeraw(byte[] termios);
         [DllImport("libc")] static extern int tcsetattr(int fd, int when, byte[] termios);
         [DllImport("libc")] static extern int symlink(string target, string link);
-        [DllImport("libc")] static extern int read(int fd, byte[] buffer, int count);
+        [DllImport("libc", SetLastError = true)] static extern int read(int fd, byte[] buffer, int count);
         [DllImport("libc")] static extern int write(int fd, byte[] buffer, int count);
 
-        const int O_RDWR = 2, O_NOCTTY = 0x100;
+        const int O_RDWR = 2, O_NOCTTY = 0x100, EINTR = 4;
         static readonly byte[] Identity = Encoding.ASCII.GetBytes("A588V100");
 
         public static void Main(string[] args)
@@ -50,7 +50,8 @@ namespace Radio
             List<byte> received = new List<byte>();
             byte[] chunk = new byte[1024];
             int count;
-            while ((count = read(master, chunk, chunk.Length)) > 0)
+            // A read that a signal interrupts (Mono stops threads so for its collector) is tried again.
+            while ((count = read(master, chunk, chunk.Length)) > 0 || (count < 0 && Marshal.GetLastWin32Error() == EINTR))
             {
                 for (int i = 0; i < count; i++) received.Add(chunk[i]);
                 byte[] reply;
