@@ -12,18 +12,26 @@ namespace A588.Tests
     /// Read and Write over the serial port, with the radio stand-in on the other end of a
     /// pseudo-terminal linked at the port name.
     /// </summary>
-    public class CloneTests
+    public class CloneTests : IDisposable
     {
         static string Text(string key) => Common.dictLang[key];
 
-        static void StartRadio(int port, byte[] memory)
+        Process radio;
+
+        /// <summary>Starts the radio stand-in as a process of its own, as the README does.</summary>
+        void StartRadio(int port, byte[] memory)
         {
             string link = "COM" + port, image = Path.GetFullPath(link + ".img");
             File.Delete(link);
             File.WriteAllBytes(image, memory);
-            new Thread(() => Radio.Program.Main(new[] { link, image })) { IsBackground = true }.Start();
-            for (int i = 0; i < 100 && !File.Exists(link); i++) Thread.Sleep(50);
+            radio = Process.Start(new ProcessStartInfo("mono", $"Radio.exe {link} {image}") { UseShellExecute = false });
+            for (int i = 0; i < 200 && !File.Exists(link); i++) Thread.Sleep(50);
             Config.appconfg.port = port;
+        }
+
+        public void Dispose()
+        {
+            radio?.Kill();
         }
 
         /// <summary>Runs Read or Write from its menu and closes the dialog once its message is up.</summary>

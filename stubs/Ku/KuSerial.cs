@@ -1,7 +1,8 @@
 // Stand-in for the maker's Ku library (no registry serves it): a serial port opened as a file, so that
 // "COM1" is a device or link in the working folder, such as the radio stand-in's pseudo-terminal.
 // Mono's SerialPort cannot open a pseudo-terminal, and a thread blocked in Read would outlive Close and
-// take the next session's first bytes, so the reader waits with poll and reads only while open.
+// take the next session's first bytes, so the reader waits with poll and reads only while open. Bytes
+// go through libc's read and write: Mono's own file layer was seen to stall on the first write.
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -20,6 +21,14 @@ namespace Ku.io.serial
 
         [DllImport("libc", SetLastError = true)]
         static extern int poll(ref PollFd fds, uint count, int timeout);
+
+        [DllImport("libc", SetLastError = true)]
+        static extern int read(int fd, byte[] data, int count);
+
+        [DllImport("libc", SetLastError = true)]
+        static extern int write(int fd, byte[] data, int count);
+
+        const int EINTR = 4;
 
         public string Port { get; set; }
         public int Baudrate { get; set; }
@@ -50,8 +59,10 @@ namespace Ku.io.serial
 
         public void Write(byte[] data)
         {
-            stream.Write(data, 0, data.Length);
-            stream.Flush();
+            int fd = (int)stream.SafeFileHandle.DangerousGetHandle();
+            while (write(fd, data, data.Length) < 0 && Marshal.GetLastWin32Error() == EINTR)
+            {
+            }
             OnWrote(data);
         }
 
@@ -65,7 +76,8 @@ namespace Ku.io.serial
                 while (IsOpened)
                 {
                     if (poll(ref fd, 1, 100) <= 0 || !IsOpened) continue;
-                    int count = file.Read(data, 0, data.Length);
+                    int count = read(fd.fd, data, data.Length);
+                    if (count < 0 && Marshal.GetLastWin32Error() == EINTR) continue;
                     if (count <= 0) break;
                     byte[] received = new byte[count];
                     Array.Copy(data, received, count);
