@@ -14,8 +14,6 @@ namespace A588.Tests
     /// </summary>
     public class CloneTests : IDisposable
     {
-        static string Text(string key) => Common.dictLang[key];
-
         Process radio;
 
         /// <summary>Starts the radio stand-in as a process of its own, as the README does.</summary>
@@ -42,7 +40,7 @@ namespace A588.Tests
             {
                 message = Ui.Get<Label>(dialog, "lblMsg").Text;
                 Ui.Get<Button>(dialog, "btnClose").PerformClick();
-            }, dialog => Ui.Get<Button>(dialog, "btnClose").Text == Text(closeText) + "(&C)" && Ui.Get<Label>(dialog, "lblMsg").Text != ""));
+            }, dialog => Ui.Get<Button>(dialog, "btnClose").Text == Ui.Text(closeText) + "(&C)" && Ui.Get<Label>(dialog, "lblMsg").Text != ""));
             return message;
         }
 
@@ -57,7 +55,7 @@ namespace A588.Tests
                 StartRadio(8, ModData.dataBuffer);
                 Ui.Click(main, "Menu_New_Click");
 
-                Assert.Equal(Text("9009"), Clone(main, "Menu_Read_Click"));
+                Assert.Equal(Ui.Text("9009"), Clone(main, "Menu_Read_Click"));
                 Assert.Equal("A588 [400 - 470 MHz]", main.Text);
                 Assert.Equal("435.12500", Ui.Cell(main, 0, 0));
                 Assert.Equal("440.00000", Ui.Cell(main, 1, 0));
@@ -74,11 +72,11 @@ namespace A588.Tests
             {
                 StartRadio(9, ModData.dataBuffer);
                 Ui.Type(main, 0, 6, "146.5");
-                Assert.Equal(Text("9010"), Clone(main, "Menu_Write_Click"));
+                Assert.Equal(Ui.Text("9010"), Clone(main, "Menu_Write_Click"));
 
                 Ui.Click(main, "Menu_New_Click");
                 Assert.Equal("", Ui.Cell(main, 0, 6));
-                Assert.Equal(Text("9009"), Clone(main, "Menu_Read_Click"));
+                Assert.Equal(Ui.Text("9009"), Clone(main, "Menu_Read_Click"));
                 Assert.Equal("146.50000", Ui.Cell(main, 0, 6));
             }
         }
@@ -95,7 +93,7 @@ namespace A588.Tests
                 Config.appconfg.port = 78;
                 File.Delete("COM78");
                 Process.Start("mkfifo", "COM78").WaitForExit();
-                Assert.Equal(Text("9003"), Clone(main, "Menu_Read_Click"));
+                Assert.Equal(Ui.Text("9003"), Clone(main, "Menu_Read_Click"));
                 Assert.Equal("149.02500", Ui.Cell(main, 0, 0));
             }
         }

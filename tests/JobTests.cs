@@ -12,8 +12,6 @@ namespace A588.Tests
     /// </summary>
     public class JobTests
     {
-        static string Text(string key) => Common.dictLang[key];
-
         [Fact]
         public void StartShowsTheDefaultChannelsBandPortAndClock()
         {
@@ -41,7 +39,7 @@ namespace A588.Tests
                 Ui.Type(main, 10, 1, "Base");
                 string saved = null;
                 Ui.Answer(() => Ui.Click(main, "Menu_Save_Click"), Ui.FileDialog(path), Ui.MessageBox(text => saved = text));
-                Assert.Equal(Text("9008"), saved);
+                Assert.Equal(Ui.Text("9008"), saved);
                 Assert.Equal("A588 [136 - 174 MHz] [" + path + "]", main.Text);
 
                 Ui.Click(main, "Menu_New_Click");
@@ -57,7 +55,7 @@ namespace A588.Tests
                 byte[] kept = (byte[])ModData.dataBuffer.Clone();
                 string refused = null;
                 Ui.Answer(() => Ui.Click(main, "Menu_Open_Click"), Ui.FileDialog(other), Ui.MessageBox(text => refused = text));
-                Assert.Equal(Text("9007"), refused);
+                Assert.Equal(Ui.Text("9007"), refused);
                 Assert.Equal(kept, ModData.dataBuffer);
                 Assert.Equal("A588 [136 - 174 MHz] [" + path + "]", main.Text);
             }
@@ -242,7 +240,7 @@ namespace A588.Tests
                     }),
                     Ui.MessageBox(text => said = text),
                     Ui.On<FrmMemory>(dialog => Ui.Get<Button>(dialog, "btnCancel").PerformClick()));
-                Assert.StartsWith(Text("9011"), said);
+                Assert.StartsWith(Ui.Text("9011"), said);
                 Assert.Equal(kept, ModData.dataBuffer);
                 Assert.Equal("141.25000", Ui.Cell(main, 0, 0));
             }

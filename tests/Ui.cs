@@ -40,6 +40,12 @@ namespace A588.Tests
             Call(form, handler, form, EventArgs.Empty);
         }
 
+        /// <summary>The text of a key in the language now shown.</summary>
+        internal static string Text(string key)
+        {
+            return Common.dictLang[key];
+        }
+
         internal static T Get<T>(object target, string field)
         {
             return (T)target.GetType().GetField(field, All).GetValue(target);
