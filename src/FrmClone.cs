@@ -112,9 +112,9 @@ namespace A588
 
         public void OnError(System.Exception ex)
         {
-            // This colour is set straight from the timeout thread without going through
-            // KuFunction.Invoke.
-            this.lblMsg.ForeColor = Color.Red;
+            KuFunction.Invoke(this, new Action(() => {
+                this.lblMsg.ForeColor = Color.Red;
+            }));
             ShowMsg(KuFunction.GetError(ex));
             KuFunction.Invoke(this, new Action(() => {
                 btnClose.Text = Common.dictLang["1030"] + "(&C)";

@@ -457,8 +457,8 @@ namespace A588
         }
 
         /// <summary>
-        /// Names take 10 bytes each from 0x10. Reading stops at the first 0xFF; the unread bytes
-        /// stay zero and are decoded with the system ANSI code page.
+        /// Names take 10 bytes each from 0x10. Reading stops at the first 0xFF; the bytes read
+        /// are decoded with the system ANSI code page, without the zero bytes left after them.
         /// </summary>
         internal static string LoadChName(int index)
         {
@@ -470,7 +470,7 @@ namespace A588
                 if (dataBuffer[startAddress + i] == 0xFF) break;
                 b[i] = dataBuffer[startAddress + i];
             }
-            return Encoding.Default.GetString(b);
+            return Encoding.Default.GetString(b).TrimEnd('\0');
         }
 
         /// <summary>

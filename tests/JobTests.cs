@@ -40,6 +40,7 @@ namespace A588.Tests
                 string saved = null;
                 Ui.Answer(() => Ui.Click(main, "Menu_Save_Click"), Ui.FileDialog(path), Ui.MessageBox(text => saved = text));
                 Assert.Equal(Ui.Text("9008"), saved);
+                Assert.All(new ArraySegment<byte>(ModData.dataBuffer, ModData.addrChName, 10), b => Assert.Equal(0xFF, b));
                 Assert.Equal("A588 [136 - 174 MHz] [" + path + "]", main.Text);
 
                 Ui.Click(main, "Menu_New_Click");
@@ -50,7 +51,7 @@ namespace A588.Tests
                 Assert.Equal("A588 [136 - 174 MHz] [" + path + "]", main.Text);
                 Assert.Equal("", Ui.Cell(main, 1, 0));
                 Assert.Equal("", Ui.Cell(main, 3, 0));
-                Assert.Equal("Base", Ui.Cell(main, 10, 1).TrimEnd('\0'));
+                Assert.Equal("Base", Ui.Cell(main, 10, 1));
 
                 byte[] kept = (byte[])ModData.dataBuffer.Clone();
                 string refused = null;

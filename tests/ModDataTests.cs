@@ -41,7 +41,7 @@ namespace A588.Tests
             Assert.Equal(2, ModData.dataBuffer[Slot + 13] >> 6);
             MemoryChannel ch = ModData.LoadCH(0);
             Assert.Equal(new[] { "145.00625", "145.00750", "88.5", "D023I", "Wide", "Middle", "ON", "QT/DQT", "Scrambler", "8", "Ch" },
-                new[] { ch.RxFreq, ch.TxFreq, ch.Dec, ch.Enc, ch.Wide, ch.Power, ch.Scan, ch.Bcl, ch.Opt, ch.ScrbGroup, ch.ChName.TrimEnd('\0') });
+                new[] { ch.RxFreq, ch.TxFreq, ch.Dec, ch.Enc, ch.Wide, ch.Power, ch.Scan, ch.Bcl, ch.Opt, ch.ScrbGroup, ch.ChName });
         }
 
         [Fact]
