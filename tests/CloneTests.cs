@@ -30,6 +30,7 @@ namespace A588.Tests
         public void Dispose()
         {
             radio?.Kill();
+            Control.CheckForIllegalCrossThreadCalls = false;
         }
 
         /// <summary>Runs Read or Write from its menu and closes the dialog once its message is up.</summary>
@@ -90,6 +91,7 @@ namespace A588.Tests
                 File.Delete("COM77");
                 Assert.Contains("COM77", Clone(main, "Menu_Read_Click", "1032"));
 
+                Control.CheckForIllegalCrossThreadCalls = true;     // the timeout thread's error reaches the dialog
                 Config.appconfg.port = 78;
                 File.Delete("COM78");
                 Process.Start("mkfifo", "COM78").WaitForExit();

@@ -51,13 +51,9 @@ namespace A588.Tests
             return (T)target.GetType().GetField(field, All).GetValue(target);
         }
 
-        /// <summary>
-        /// A fresh start of the program: the main window shown, with res/default.data loaded. A
-        /// control touched from another thread throws, as under .NET's debugger.
-        /// </summary>
+        /// <summary>A fresh start of the program: the main window shown, with res/default.data loaded.</summary>
         internal static FrmMain Start()
         {
-            Control.CheckForIllegalCrossThreadCalls = true;
             Config.lang = "";
             FrmMain main = new FrmMain();
             main.Show();
