@@ -104,7 +104,7 @@ namespace A588
             dictLang = csv.Dict;
         }
 
-        public static string FormatFreqRamge(int[] freqRange)
+        public static string FormatFreqRange(int[] freqRange)
         {
             // Example: { 136, 174 } is shown as "136 - 174 MHz".
             return string.Format("{0} - {1} MHz", freqRange[0], freqRange[1]);

@@ -5,20 +5,20 @@ namespace A588
 {
     public class Config
     {
-        public static AppConfig appconfg = new AppConfig();
+        public static AppConfig appConfig = new AppConfig();
         public static string lang = "";
 
         public static void LoadAppConfig()
         {
             // A missing config.json throws here; no default object is built in its place.
-            appconfg = JsonConvert.DeserializeObject<AppConfig>(
+            appConfig = JsonConvert.DeserializeObject<AppConfig>(
                 File.ReadAllText(Path.Combine(Common.appDir, "res", "config.json")));
         }
 
         public static void SaveAppConfig()
         {
             string file = Path.Combine(Common.appDir, "res", "config.json");
-            string str = JsonConvert.SerializeObject(appconfg);
+            string str = JsonConvert.SerializeObject(appConfig);
             File.WriteAllText(file, str);
         }
     }

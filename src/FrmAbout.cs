@@ -24,8 +24,8 @@ namespace A588
         {
             Text = Common.dictLang["1016"];
             btnClose.Text = Common.dictLang["1030"] + "(&C)";
-            lblInfo.Text = string.Format("{0}\r\n{1}: {2}\r\n{3}: {4}", Config.appconfg.softname,
-                Common.dictLang["1022"], Config.appconfg.version, Common.dictLang["1023"], Config.appconfg.date);
+            lblInfo.Text = string.Format("{0}\r\n{1}: {2}\r\n{3}: {4}", Config.appConfig.softname,
+                Common.dictLang["1022"], Config.appConfig.version, Common.dictLang["1023"], Config.appConfig.date);
         }
 
         private void InitializeComponent()

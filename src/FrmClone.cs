@@ -34,7 +34,7 @@ namespace A588
                 lblMsg.Text = "";
                 serial.Baudrate = 9600;
                 // The port number is taken from config, e.g. port 1 gives "COM1".
-                serial.Port = "COM" + Config.appconfg.port;
+                serial.Port = "COM" + Config.appConfig.port;
                 serial.Open();
                 // Errors from opening the port are shown in the dialog. Errors from the timeout
                 // thread arrive on that thread through OnError, so UI updates are sent through

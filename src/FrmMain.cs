@@ -66,7 +66,7 @@ namespace A588
             frmChannel.Show();
             frmModel.Show();
 
-            lblPort.Text = "COM" + Config.appconfg.port;
+            lblPort.Text = "COM" + Config.appConfig.port;
             lblTime.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             Thread t = new Thread(UpdateTime);
             // As a background thread it does not keep the process alive after the main form
@@ -244,7 +244,7 @@ namespace A588
         {
             FrmPort frm = new FrmPort();
             frm.ShowDialog(this);
-            lblPort.Text = "COM" + Config.appconfg.port;
+            lblPort.Text = "COM" + Config.appConfig.port;
         }
 
         //中文
@@ -368,7 +368,7 @@ namespace A588
         private void UpdateTitle()
         {
             // The title reads "softname [range]", with " [path]" added when a file is open.
-            this.Text = String.Format("{0} [{1}]", Config.appconfg.softname, Common.FormatFreqRamge(Common.freqRange));
+            this.Text = String.Format("{0} [{1}]", Config.appConfig.softname, Common.FormatFreqRange(Common.freqRange));
             if (!String.IsNullOrEmpty(curPath))
             {
                 this.Text = String.Format("{0} [{1}]", this.Text, curPath);

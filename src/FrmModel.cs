@@ -19,7 +19,7 @@ namespace A588
 
             foreach (int[] range in Common.freqRanges)
             {
-                cboModel.Items.Add(Common.FormatFreqRamge(range));
+                cboModel.Items.Add(Common.FormatFreqRange(range));
             }
             cboModel.SelectionChangeCommitted += CboModel_SelectionChangeCommitted;
         }

@@ -32,12 +32,12 @@ namespace A588
             Text = Common.dictLang["1011"];
             btnOk.Text = Common.dictLang["1031"] + "(&O)";
             btnCancel.Text = Common.dictLang["1032"] + "(&C)";
-            cboPort.SelectedIndex = Config.appconfg.port - 1;
+            cboPort.SelectedIndex = Config.appConfig.port - 1;
         }
 
         private void BtnOk_Click(object sender, EventArgs e)
         {
-            Config.appconfg.port = cboPort.SelectedIndex + 1;
+            Config.appConfig.port = cboPort.SelectedIndex + 1;
             Close();
         }
 

@@ -96,7 +96,7 @@ namespace A588
 
             internal byte[] DataOfHead()
             {
-                return Config.appconfg.clonehead;
+                return Config.appConfig.clonehead;
             }
 
             internal byte[] DataOfReadData(int addr, int length)

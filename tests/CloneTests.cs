@@ -24,7 +24,7 @@ namespace A588.Tests
             File.WriteAllBytes(image, memory);
             radio = Process.Start(new ProcessStartInfo("mono", $"Radio.exe {link} {image}") { UseShellExecute = false });
             for (int i = 0; i < 200 && !File.Exists(link); i++) Thread.Sleep(50);
-            Config.appconfg.port = port;
+            Config.appConfig.port = port;
         }
 
         public void Dispose()
@@ -87,12 +87,12 @@ namespace A588.Tests
         {
             using (FrmMain main = Ui.Start())
             {
-                Config.appconfg.port = 77;
+                Config.appConfig.port = 77;
                 File.Delete("COM77");
                 Assert.Contains("COM77", Clone(main, "Menu_Read_Click", "1032"));
 
                 Control.CheckForIllegalCrossThreadCalls = true;     // the timeout thread's error reaches the dialog
-                Config.appconfg.port = 78;
+                Config.appConfig.port = 78;
                 File.Delete("COM78");
                 Process.Start("mkfifo", "COM78").WaitForExit();
                 Assert.Equal(Ui.Text("9003"), Clone(main, "Menu_Read_Click"));

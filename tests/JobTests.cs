@@ -191,7 +191,7 @@ namespace A588.Tests
                     Ui.Click(main, "Menu_Exit_Click");
                 }
                 Config.LoadAppConfig();
-                Assert.Equal(3, Config.appconfg.port);
+                Assert.Equal(3, Config.appConfig.port);
             }
             finally
             {
