@@ -114,12 +114,12 @@ namespace A588
 
         internal static int LoadWorkMode()
         {
-            return KuFunction.GetBit(dataBuffer[A588.ModData.addrMainSet], 0, 2);
+            return KuFunction.GetBit(dataBuffer[addrMainSet], 0, 2);
         }
 
         internal static void SaveWorkMode(int v)
         {
-            KuFunction.SetBit(ref dataBuffer[A588.ModData.addrMainSet], 0, v, 2);
+            KuFunction.SetBit(ref dataBuffer[addrMainSet], 0, v, 2);
         }
 
         internal static int LoadScanMode()
@@ -184,22 +184,22 @@ namespace A588
 
         internal static int LoadDualWatch()
         {
-            return KuFunction.GetBit(dataBuffer[A588.ModData.addrMainSet], 2, 1);
+            return KuFunction.GetBit(dataBuffer[addrMainSet], 2, 1);
         }
 
         internal static void SaveDualWatch(int v)
         {
-            KuFunction.SetBit(ref dataBuffer[A588.ModData.addrMainSet], 2, v, 1);
+            KuFunction.SetBit(ref dataBuffer[addrMainSet], 2, v, 1);
         }
 
         internal static int LoadWhisper()
         {
-            return KuFunction.GetBit(dataBuffer[A588.ModData.addrMainSet], 4, 1);
+            return KuFunction.GetBit(dataBuffer[addrMainSet], 4, 1);
         }
 
         internal static void SaveWhisper(int v)
         {
-            KuFunction.SetBit(ref dataBuffer[A588.ModData.addrMainSet], 4, v, 1);
+            KuFunction.SetBit(ref dataBuffer[addrMainSet], 4, v, 1);
         }
 
         internal static int LoadNOAA()
@@ -214,12 +214,12 @@ namespace A588
 
         internal static int LoadHouseMonitor()
         {
-            return KuFunction.GetBit(dataBuffer[A588.ModData.addrMainSet], 5, 1);
+            return KuFunction.GetBit(dataBuffer[addrMainSet], 5, 1);
         }
 
         internal static void SaveHouseMonitor(int v)
         {
-            KuFunction.SetBit(ref dataBuffer[A588.ModData.addrMainSet], 5, v, 1);
+            KuFunction.SetBit(ref dataBuffer[addrMainSet], 5, v, 1);
         }
 
         internal static int LoadElectronicClock()
@@ -286,7 +286,7 @@ namespace A588
         /// </summary>
         internal static void SaveFreqRange(int freqIndex)
         {
-            dataBuffer[0x80A] = (byte)(0xEE + freqIndex); ;
+            dataBuffer[0x80A] = (byte)(0xEE + freqIndex);
             Common.freqRange = Common.freqRanges[freqIndex];
             dataBuffer[0xFF0] = KuConvert.BcdFromDec(Common.freqRange[0] / 10, 1)[0];
             dataBuffer[0xFF1] = KuConvert.BcdFromDec(Common.freqRange[1] / 10, 1)[0];
