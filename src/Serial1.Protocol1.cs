@@ -13,8 +13,7 @@ namespace A588
 
             public byte[] Decode(KuBuffer buffer)
             {
-                byte[] ret;
-                ret = new byte[0];
+                byte[] ret = new byte[0];
                 switch (step)
                 {
                     case EStep.Start:
@@ -57,7 +56,7 @@ namespace A588
                         }
                         // Only the payload after the 4-byte header is returned; the command byte
                         // and address are left out.
-                        ret = buffer.GetArray((int)buffer.Get(3), 4);
+                        ret = buffer.GetArray(buffer.Get(3), 4);
 
                         break;
                     case EStep.WriteData:
@@ -108,8 +107,7 @@ namespace A588
 
             internal byte[] DataOfWriteData(int addr, int length)
             {
-                byte[] ret;
-                ret = new byte[4 + length];
+                byte[] ret = new byte[4 + length];
                 ret[0] = (byte)'W';
                 ret[1] = (byte)(addr / 256);
                 ret[2] = (byte)(addr % 256);
@@ -125,7 +123,7 @@ namespace A588
 
             internal byte[] DataOfReadPsw()
             {
-                return new byte[] { (byte)0x05 };
+                return new byte[] { 0x05 };
             }
 
             internal byte[] DataOfStx()
