@@ -145,19 +145,19 @@ namespace A588
         //打开
         private void Menu_Open_Click(object sender, EventArgs e)
         {
-            OpenFileDialog saveFileDialog1 = new OpenFileDialog();
-            saveFileDialog1.Title = "Open file...";
-            saveFileDialog1.Filter = "data files (*.data)|*.data";
-            saveFileDialog1.DefaultExt = ".data";
-            saveFileDialog1.RestoreDirectory = true;
-            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+            openFileDialog1.Title = "Open file...";
+            openFileDialog1.Filter = "data files (*.data)|*.data";
+            openFileDialog1.DefaultExt = ".data";
+            openFileDialog1.RestoreDirectory = true;
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 try
                 {
-                    OpenFile(saveFileDialog1.FileName);
+                    OpenFile(openFileDialog1.FileName);
                     // curPath and the title change only after OpenFile returns, so a file that
                     // fails the header check leaves the current path and buffer as they were.
-                    curPath = saveFileDialog1.FileName;
+                    curPath = openFileDialog1.FileName;
                     RefreshAll();
                     UpdateTitle();
                 }
@@ -387,9 +387,9 @@ namespace A588
         private void OpenFile(String path)
         {
             String content = File.ReadAllText(path);
-            // The 12-byte authString encodes to 16 Base64 characters. The file is those characters
+            // The 13-byte authString encodes to 20 Base64 characters. The file is those characters
             // followed by the Base64 of the whole data buffer.
-            String head = Convert.ToBase64String(ASCIIEncoding.UTF8.GetBytes(authString));
+            String head = Convert.ToBase64String(Encoding.UTF8.GetBytes(authString));
             // Menu_Open catches this exception, but NewFile does not.
             if (!content.StartsWith(head)) throw new Exception(Common.dictLang["9007"]);//文件格式错误
 
@@ -408,7 +408,7 @@ namespace A588
             SaveData(); //保存当前数据
             try
             {
-                String head = Convert.ToBase64String(ASCIIEncoding.UTF8.GetBytes(authString));
+                String head = Convert.ToBase64String(Encoding.UTF8.GetBytes(authString));
                 String content = head + Convert.ToBase64String(ModData.dataBuffer);
                 File.WriteAllText(path, content);
                 MessageBox.Show(Common.dictLang["9008"]);
