@@ -23,25 +23,25 @@ namespace A588
         private ComboBox cboVoice;
         private Label lblRogerTone;
         private ComboBox cboRogerTone;
-        private CheckBox chkSet1;
-        private CheckBox chkSet3;
+        private CheckBox chkBeep;
+        private CheckBox chkNOAA;
         private GroupBox groupBox2;
-        private CheckBox chkSet5;
+        private CheckBox chkDualWatch;
         private ComboBox cboWorkMode;
         private Label lblWorkMode;
         private ComboBox cboSideKey;
         private Label lblSideKey;
         private ComboBox cboBackLightDuration;
         private Label lblBackLight;
-        private CheckBox chkSet8;
+        private CheckBox chkElectronicClock;
         private ComboBox cboPowSaveMode;
         private Label lblPowerSave;
         private ComboBox cboScanMode;
         private Label lblScanMode;
         private ComboBox cboKeylock;
         private Label lblKeyLock;
-        private CheckBox chkSet7;
-        private CheckBox chkSet6;
+        private CheckBox chkHouseMonitor;
+        private CheckBox chkWhisper;
         private Button btnCancel;
         private Button btnOk;
         private ComboBox cboAlarmType;
@@ -180,12 +180,12 @@ namespace A588
             groupBox3.Text = Common.dictLang["1204"];
             lblVoxLevel.Text = Common.dictLang["1303"];
             lblVoxDelay.Text = Common.dictLang["1304"];
-            chkSet1.Text = Common.dictLang["1317"];
-            chkSet5.Text = Common.dictLang["1320"];
-            chkSet6.Text = Common.dictLang["1321"];
-            chkSet3.Text = Common.dictLang["1322"];
-            chkSet7.Text = Common.dictLang["1323"];
-            chkSet8.Text = Common.dictLang["1324"];
+            chkBeep.Text = Common.dictLang["1317"];
+            chkDualWatch.Text = Common.dictLang["1320"];
+            chkWhisper.Text = Common.dictLang["1321"];
+            chkNOAA.Text = Common.dictLang["1322"];
+            chkHouseMonitor.Text = Common.dictLang["1323"];
+            chkElectronicClock.Text = Common.dictLang["1324"];
             ResumeLayout();
         }
 
@@ -233,24 +233,24 @@ namespace A588
             // Each on/off setting is stored as 1 for on and 0 for off; any other stored value
             // shows as off and is written back as 0 on OK.
             index = ModData.LoadBeep();
-            chkSet1.Checked = index == 1;
+            chkBeep.Checked = index == 1;
 
             index = ModData.LoadDualWatch();
-            chkSet5.Checked = index == 1;
+            chkDualWatch.Checked = index == 1;
 
             index = ModData.LoadWhisper();
-            chkSet6.Checked = index == 1;
+            chkWhisper.Checked = index == 1;
 
             index = ModData.LoadNOAA();
-            chkSet3.Checked = index == 1;
+            chkNOAA.Checked = index == 1;
 
             index = ModData.LoadHouseMonitor();
-            chkSet7.Checked = index == 1;
+            chkHouseMonitor.Checked = index == 1;
 
-            // chkSet6, chkSet7 and chkSet8 are hidden in the designer, yet their stored values are
-            // still loaded here and written back on OK.
+            // chkWhisper, chkHouseMonitor and chkElectronicClock are hidden in the designer, yet
+            // their stored values are still loaded here and written back on OK.
             index = ModData.LoadElectronicClock();
-            chkSet8.Checked = index == 1;
+            chkElectronicClock.Checked = index == 1;
 
             index = ModData.LoadVoxLevel();
             cboVoxLevel.SelectedIndex = index >= cboVoxLevel.Items.Count ? 0 : index;
@@ -279,12 +279,12 @@ namespace A588
             ModData.SavePowSaveMode(cboPowSaveMode.SelectedIndex);
             ModData.SaveBackLightDuration(cboBackLightDuration.SelectedIndex);
             ModData.SaveAlarmType(cboAlarmType.SelectedIndex);
-            ModData.SaveBeep(chkSet1.Checked ? 1 : 0);
-            ModData.SaveDualWatch(chkSet5.Checked ? 1 : 0);
-            ModData.SaveWhisper(chkSet6.Checked ? 1 : 0);
-            ModData.SaveNOAA(chkSet3.Checked ? 1 : 0);
-            ModData.SaveHouseMonitor(chkSet7.Checked ? 1 : 0);
-            ModData.SaveElectronicClock(chkSet8.Checked ? 1 : 0);
+            ModData.SaveBeep(chkBeep.Checked ? 1 : 0);
+            ModData.SaveDualWatch(chkDualWatch.Checked ? 1 : 0);
+            ModData.SaveWhisper(chkWhisper.Checked ? 1 : 0);
+            ModData.SaveNOAA(chkNOAA.Checked ? 1 : 0);
+            ModData.SaveHouseMonitor(chkHouseMonitor.Checked ? 1 : 0);
+            ModData.SaveElectronicClock(chkElectronicClock.Checked ? 1 : 0);
             ModData.SaveVoxLevel(cboVoxLevel.SelectedIndex);
             ModData.SaveVoxDelay(cboVoxDelay.SelectedIndex);
             #endregion
@@ -327,8 +327,8 @@ namespace A588
             this.cboVoice = new System.Windows.Forms.ComboBox();
             this.lblRogerTone = new System.Windows.Forms.Label();
             this.cboRogerTone = new System.Windows.Forms.ComboBox();
-            this.chkSet1 = new System.Windows.Forms.CheckBox();
-            this.chkSet3 = new System.Windows.Forms.CheckBox();
+            this.chkBeep = new System.Windows.Forms.CheckBox();
+            this.chkNOAA = new System.Windows.Forms.CheckBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.cboAlarmType = new System.Windows.Forms.ComboBox();
             this.lblAlarmType = new System.Windows.Forms.Label();
@@ -336,16 +336,16 @@ namespace A588
             this.lblSideKey = new System.Windows.Forms.Label();
             this.cboBackLightDuration = new System.Windows.Forms.ComboBox();
             this.lblBackLight = new System.Windows.Forms.Label();
-            this.chkSet8 = new System.Windows.Forms.CheckBox();
+            this.chkElectronicClock = new System.Windows.Forms.CheckBox();
             this.cboPowSaveMode = new System.Windows.Forms.ComboBox();
             this.lblPowerSave = new System.Windows.Forms.Label();
             this.cboScanMode = new System.Windows.Forms.ComboBox();
             this.lblScanMode = new System.Windows.Forms.Label();
             this.cboKeylock = new System.Windows.Forms.ComboBox();
             this.lblKeyLock = new System.Windows.Forms.Label();
-            this.chkSet7 = new System.Windows.Forms.CheckBox();
-            this.chkSet6 = new System.Windows.Forms.CheckBox();
-            this.chkSet5 = new System.Windows.Forms.CheckBox();
+            this.chkHouseMonitor = new System.Windows.Forms.CheckBox();
+            this.chkWhisper = new System.Windows.Forms.CheckBox();
+            this.chkDualWatch = new System.Windows.Forms.CheckBox();
             this.cboWorkMode = new System.Windows.Forms.ComboBox();
             this.lblWorkMode = new System.Windows.Forms.Label();
             this.btnCancel = new System.Windows.Forms.Button();
@@ -475,25 +475,25 @@ namespace A588
             this.cboRogerTone.Size = new System.Drawing.Size(120, 22);
             this.cboRogerTone.TabIndex = 3;
             // 
-            // chkSet1
+            // chkBeep
             // 
-            this.chkSet1.AutoSize = true;
-            this.chkSet1.Location = new System.Drawing.Point(295, 216);
-            this.chkSet1.Name = "chkSet1";
-            this.chkSet1.Size = new System.Drawing.Size(83, 18);
-            this.chkSet1.TabIndex = 12;
-            this.chkSet1.Text = "Beep Tone";
-            this.chkSet1.UseVisualStyleBackColor = true;
+            this.chkBeep.AutoSize = true;
+            this.chkBeep.Location = new System.Drawing.Point(295, 216);
+            this.chkBeep.Name = "chkBeep";
+            this.chkBeep.Size = new System.Drawing.Size(83, 18);
+            this.chkBeep.TabIndex = 12;
+            this.chkBeep.Text = "Beep Tone";
+            this.chkBeep.UseVisualStyleBackColor = true;
             // 
-            // chkSet3
+            // chkNOAA
             // 
-            this.chkSet3.AutoSize = true;
-            this.chkSet3.Location = new System.Drawing.Point(295, 273);
-            this.chkSet3.Name = "chkSet3";
-            this.chkSet3.Size = new System.Drawing.Size(56, 18);
-            this.chkSet3.TabIndex = 15;
-            this.chkSet3.Text = "NOAA";
-            this.chkSet3.UseVisualStyleBackColor = true;
+            this.chkNOAA.AutoSize = true;
+            this.chkNOAA.Location = new System.Drawing.Point(295, 273);
+            this.chkNOAA.Name = "chkNOAA";
+            this.chkNOAA.Size = new System.Drawing.Size(56, 18);
+            this.chkNOAA.TabIndex = 15;
+            this.chkNOAA.Text = "NOAA";
+            this.chkNOAA.UseVisualStyleBackColor = true;
             // 
             // groupBox2
             // 
@@ -504,20 +504,20 @@ namespace A588
             this.groupBox2.Controls.Add(this.lblSideKey);
             this.groupBox2.Controls.Add(this.cboBackLightDuration);
             this.groupBox2.Controls.Add(this.lblBackLight);
-            this.groupBox2.Controls.Add(this.chkSet8);
+            this.groupBox2.Controls.Add(this.chkElectronicClock);
             this.groupBox2.Controls.Add(this.cboPowSaveMode);
             this.groupBox2.Controls.Add(this.lblPowerSave);
             this.groupBox2.Controls.Add(this.cboScanMode);
             this.groupBox2.Controls.Add(this.lblScanMode);
             this.groupBox2.Controls.Add(this.cboKeylock);
             this.groupBox2.Controls.Add(this.lblKeyLock);
-            this.groupBox2.Controls.Add(this.chkSet7);
-            this.groupBox2.Controls.Add(this.chkSet6);
-            this.groupBox2.Controls.Add(this.chkSet5);
+            this.groupBox2.Controls.Add(this.chkHouseMonitor);
+            this.groupBox2.Controls.Add(this.chkWhisper);
+            this.groupBox2.Controls.Add(this.chkDualWatch);
             this.groupBox2.Controls.Add(this.cboWorkMode);
             this.groupBox2.Controls.Add(this.lblWorkMode);
-            this.groupBox2.Controls.Add(this.chkSet3);
-            this.groupBox2.Controls.Add(this.chkSet1);
+            this.groupBox2.Controls.Add(this.chkNOAA);
+            this.groupBox2.Controls.Add(this.chkBeep);
             this.groupBox2.Controls.Add(this.cboRogerTone);
             this.groupBox2.Controls.Add(this.lblRogerTone);
             this.groupBox2.Controls.Add(this.cboVoice);
@@ -586,16 +586,16 @@ namespace A588
             this.lblBackLight.Text = "Backlight Duration[s]";
             this.lblBackLight.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // chkSet8
+            // chkElectronicClock
             // 
-            this.chkSet8.AutoSize = true;
-            this.chkSet8.Location = new System.Drawing.Point(401, 220);
-            this.chkSet8.Name = "chkSet8";
-            this.chkSet8.Size = new System.Drawing.Size(109, 18);
-            this.chkSet8.TabIndex = 17;
-            this.chkSet8.Text = "Electronic clock";
-            this.chkSet8.UseVisualStyleBackColor = true;
-            this.chkSet8.Visible = false;
+            this.chkElectronicClock.AutoSize = true;
+            this.chkElectronicClock.Location = new System.Drawing.Point(401, 220);
+            this.chkElectronicClock.Name = "chkElectronicClock";
+            this.chkElectronicClock.Size = new System.Drawing.Size(109, 18);
+            this.chkElectronicClock.TabIndex = 17;
+            this.chkElectronicClock.Text = "Electronic clock";
+            this.chkElectronicClock.UseVisualStyleBackColor = true;
+            this.chkElectronicClock.Visible = false;
             // 
             // cboPowSaveMode
             // 
@@ -651,37 +651,37 @@ namespace A588
             this.lblKeyLock.Text = "Key Lock";
             this.lblKeyLock.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // chkSet7
+            // chkHouseMonitor
             // 
-            this.chkSet7.AutoSize = true;
-            this.chkSet7.Location = new System.Drawing.Point(403, 244);
-            this.chkSet7.Name = "chkSet7";
-            this.chkSet7.Size = new System.Drawing.Size(107, 18);
-            this.chkSet7.TabIndex = 16;
-            this.chkSet7.Text = "House Monitor";
-            this.chkSet7.UseVisualStyleBackColor = true;
-            this.chkSet7.Visible = false;
+            this.chkHouseMonitor.AutoSize = true;
+            this.chkHouseMonitor.Location = new System.Drawing.Point(403, 244);
+            this.chkHouseMonitor.Name = "chkHouseMonitor";
+            this.chkHouseMonitor.Size = new System.Drawing.Size(107, 18);
+            this.chkHouseMonitor.TabIndex = 16;
+            this.chkHouseMonitor.Text = "House Monitor";
+            this.chkHouseMonitor.UseVisualStyleBackColor = true;
+            this.chkHouseMonitor.Visible = false;
             // 
-            // chkSet6
+            // chkWhisper
             // 
-            this.chkSet6.AutoSize = true;
-            this.chkSet6.Location = new System.Drawing.Point(403, 268);
-            this.chkSet6.Name = "chkSet6";
-            this.chkSet6.Size = new System.Drawing.Size(75, 18);
-            this.chkSet6.TabIndex = 14;
-            this.chkSet6.Text = "Whisper ";
-            this.chkSet6.UseVisualStyleBackColor = true;
-            this.chkSet6.Visible = false;
+            this.chkWhisper.AutoSize = true;
+            this.chkWhisper.Location = new System.Drawing.Point(403, 268);
+            this.chkWhisper.Name = "chkWhisper";
+            this.chkWhisper.Size = new System.Drawing.Size(75, 18);
+            this.chkWhisper.TabIndex = 14;
+            this.chkWhisper.Text = "Whisper ";
+            this.chkWhisper.UseVisualStyleBackColor = true;
+            this.chkWhisper.Visible = false;
             // 
-            // chkSet5
+            // chkDualWatch
             // 
-            this.chkSet5.AutoSize = true;
-            this.chkSet5.Location = new System.Drawing.Point(295, 244);
-            this.chkSet5.Name = "chkSet5";
-            this.chkSet5.Size = new System.Drawing.Size(89, 18);
-            this.chkSet5.TabIndex = 13;
-            this.chkSet5.Text = "Dual Watch";
-            this.chkSet5.UseVisualStyleBackColor = true;
+            this.chkDualWatch.AutoSize = true;
+            this.chkDualWatch.Location = new System.Drawing.Point(295, 244);
+            this.chkDualWatch.Name = "chkDualWatch";
+            this.chkDualWatch.Size = new System.Drawing.Size(89, 18);
+            this.chkDualWatch.TabIndex = 13;
+            this.chkDualWatch.Text = "Dual Watch";
+            this.chkDualWatch.UseVisualStyleBackColor = true;
             // 
             // cboWorkMode
             // 

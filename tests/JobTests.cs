@@ -149,7 +149,7 @@ namespace A588.Tests
                 Ui.Answer(() => Ui.Click(main, "menu_CommonSet_Click"), Ui.On<FrmCommonSet>(dialog =>
                 {
                     Ui.Get<ComboBox>(dialog, "cboSQL").SelectedIndex = 5;
-                    Ui.Get<CheckBox>(dialog, "chkSet5").Checked = true;
+                    Ui.Get<CheckBox>(dialog, "chkDualWatch").Checked = true;
                     Ui.Get<Button>(dialog, "btnOk").PerformClick();
                 }));
                 Assert.Equal(5, ModData.LoadSQL());
