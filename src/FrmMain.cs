@@ -210,7 +210,7 @@ namespace A588
             FrmClone frm = new FrmClone()
             {
                 CloneFlag = ECloneFlag.Read,
-                AddrBegin = 0x10,
+                AddrBegin = ModData.addrChName,
                 AddrEnd = 0x1800
             };
             frm.ShowDialog(this);
@@ -226,7 +226,7 @@ namespace A588
             FrmClone frm = new FrmClone()
             {
                 CloneFlag = ECloneFlag.Write,
-                AddrBegin = 0x10,
+                AddrBegin = ModData.addrChName,
                 AddrEnd = 0x1800
             };
             frm.ShowDialog(this);

@@ -262,7 +262,7 @@ namespace A588
         /// </summary>
         internal static int LoadFreqRange()
         {
-            int start = KuConvert.BcdToDec(dataBuffer[0xFF0]) * 10 + (dataBuffer[0xFF2] >> 4);
+            int start = KuConvert.BcdToDec(dataBuffer[addrFreqRange]) * 10 + (dataBuffer[0xFF2] >> 4);
             int end = KuConvert.BcdToDec(dataBuffer[0xFF1]) * 10 + (dataBuffer[0xFF2] & 0x0F);
             int freqIndex;
 
@@ -288,7 +288,7 @@ namespace A588
         {
             dataBuffer[0x80A] = (byte)(0xEE + freqIndex);
             Common.freqRange = Common.freqRanges[freqIndex];
-            dataBuffer[0xFF0] = KuConvert.BcdFromDec(Common.freqRange[0] / 10, 1)[0];
+            dataBuffer[addrFreqRange] = KuConvert.BcdFromDec(Common.freqRange[0] / 10, 1)[0];
             dataBuffer[0xFF1] = KuConvert.BcdFromDec(Common.freqRange[1] / 10, 1)[0];
             dataBuffer[0xFF2] = (byte)((Common.freqRange[0] % 10 << 4) + Common.freqRange[1] % 10);
         }

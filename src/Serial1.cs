@@ -255,11 +255,11 @@ namespace A588
                     // Most blocks are 64 bytes, but the block at 0x0810 ends at 0x0840 and the one
                     // at 0x0FF0 ends at 0x1000, so these requests are shorter and never cross
                     // those gaps.
-                    if (addr == 0x0810)
+                    if (addr == ModData.addrMainSet)
                     {
                         length = 48;
                     }
-                    else if (addr == 0x0FF0)
+                    else if (addr == ModData.addrFreqRange)
                     {
                         length = 16;
                     }
@@ -268,7 +268,7 @@ namespace A588
 
                 case EStep.WriteData:
                     int length2 = 64;
-                    if (addr == 0x0810)
+                    if (addr == ModData.addrMainSet)
                     {
                         length2 = 48;
                     }
@@ -350,7 +350,7 @@ namespace A588
             // to 0x1000.
             if (addr == 0x0510)
             {
-                addr = 0x0810;
+                addr = ModData.addrMainSet;
                 return;
             }
             if (cloneFlag == ECloneFlag.Read)
@@ -362,13 +362,13 @@ namespace A588
                 }
                 if (addr == 0x0D40)
                 {
-                    addr = 0x0FF0;
+                    addr = ModData.addrFreqRange;
                     return;
                 }
             }
             else if (addr == 0x0840)
             {
-                addr = 0x1000;
+                addr = ModData.addrCh;
             }
         }
 
